@@ -1,0 +1,7 @@
+namespace SDK.Common
+{
+	interface ILBListener
+	{
+		void OnActivityResult(int requestCode, int resultCode);
+	}
+}

@@ -1,0 +1,9 @@
+namespace SDK.Common
+{
+	interface ISDKListener
+	{
+		void OnFinishedListener ();
+		void OnFinishedExcuteListener ();
+		void OnErrorListener ();
+	}
+}

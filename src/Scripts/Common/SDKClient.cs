@@ -1,0 +1,9 @@
+namespace SDK.Common
+{
+	interface SDKClient
+	{
+		void startSDK();
+		void exitApp();
+		void showTest (string str);
+	}
+}

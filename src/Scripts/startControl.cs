@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class startControl : MonoBehaviour {
+	private bool click;
+	// Use this for initialization
+	void Start () {
+		click=false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	void OnMouseUp(){
+		if(name=="Play" && !click){
+			Instantiate(Resources.Load("run1"));
+			click=true;
+			AudioController.Play(5);
+		}
+		if(name=="Rate"){
+			Application.OpenURL("https://play.google.com/store/apps/details?id=com.runner.troll");
+			AudioController.Play(5);
+		}
+		if(name=="sound"){
+			if(AudioController.enable){
+				AudioController.enable=false;
+			}
+			else{
+				AudioController.enable=true;
+			}
+			AudioController.Play(5);
+		}
+	}
+}
