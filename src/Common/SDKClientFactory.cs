@@ -1,4 +1,5 @@
 using SDK.Common;
+using UnityEngine;
 
 namespace SDK
 {
@@ -12,25 +13,33 @@ namespace SDK
 		internal static SDKClient GetISDKClient(ISDKListener listener)
 		{
 			// Android
-			return new SDK.Android.AndroidSDKClient (listener);
+			if (Application.platform == RuntimePlatform.Android)
+				return new SDK.Android.AndroidSDKClient (listener);
+			return new DummyClient (listener);
 		}
 
 		internal static IntertitialAdClient GetIAdClient(IAdListener listener)
 		{
 			// Android
-			return new SDK.Android.AndroidInterstitialAdClient (listener);
+			if (Application.platform == RuntimePlatform.Android)
+				return new SDK.Android.AndroidInterstitialAdClient (listener);
+			return new DummyAdClient (listener);
 		}	
 
 		internal static GAClient GetIGAClient()
 		{
 			// Android
-			return new SDK.Android.AndroidGAClient ();
+			if (Application.platform == RuntimePlatform.Android)
+				return new SDK.Android.AndroidGAClient ();
+			return new DummyGAClient ();
 		}	
 
 		internal static LBClient GetILBClient(ILBListener listener)
 		{
 			// Android
-			return new SDK.Android.AndroidLBClient (listener);
+			if (Application.platform == RuntimePlatform.Android)
+				return new SDK.Android.AndroidLBClient (listener);
+			return new DummyLBClient (listener);
 		}
 	}
 }

@@ -89,6 +89,8 @@ namespace SDK.Api
 		}
 		
 		public void showTest(String str) {
+
+			client.showTest(str);
 		}
 		
 	}

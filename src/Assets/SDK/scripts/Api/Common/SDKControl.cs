@@ -45,6 +45,8 @@ namespace SDK.Api
 		}
 		
 		public void showTest(String str) {
+
+			client.showTest(str);
 		}
 	}
 }
