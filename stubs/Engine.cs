@@ -121,6 +121,7 @@ namespace UnityEngine
 		internal static List<GameObject> Live() => objects.Where(g => g.activeInHierarchy).ToList();
 		static List<Behaviour> Scripts() => Live().SelectMany(g => g.components.OfType<Behaviour>()).ToList();
 
+		/// Calls a script's method of that name, private or public; an exception is printed, as Unity logs it.
 		public static void Send(Component c, string method, params object[] args) {
 			var m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			try { m?.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
