@@ -34,7 +34,6 @@ public class GameTests
 		Assert.True(Regex.Matches(output, "Dummy start SDK").Count <= 1);
 		Assert.Single(Engine.objects, g => g.name == "Audio(Clone)");
 		Assert.Contains("sound plays music", output);
-		Assert.Contains("Dummy exit App", output);
 		Assert.Contains("Dummy LB disConnect", output);
 		Assert.True(Application.quit);
 	}

@@ -71,6 +71,7 @@ public class SdkTests
 		lb.showLeaderboard("board");
 		Assert.Contains("LB leaderboard board: 7", printed.ToString());
 
+		com.unity3d.player.Activity.packageName = "com.runner.troll";
 		var ga = new GAControl();
 		ga.trackEvent("Main", "Follow", "Play", ga.getPackageName());
 		Assert.Contains("GA event: Main / Follow / Play / com.runner.troll", printed.ToString());
