@@ -112,6 +112,8 @@ namespace UnityEngine
 		/// What another thread (the Java side) hands back to the game: run at the start of the next frame.
 		internal static List<Action> later = new List<Action>();
 		static double fixedTime;
+		/// The physics and FixedUpdate step, in seconds.
+		internal const double fixedStep = 0.02;
 
 		public static void Reset() {
 			objects.Clear(); later.Clear(); destroys.Clear(); invokes.Clear(); Physics2D.pairs.Clear(); PlayerPrefs.ints.Clear();
@@ -142,8 +144,8 @@ namespace UnityEngine
 			foreach (var a in later.ToList()) { later.Remove(a); a(); }
 			for (List<Behaviour> todo; (todo = Scripts().Where(b => !b.started && b.enabled).ToList()).Count > 0;)
 				foreach (var b in todo) { b.started = true; Send(b, "Start"); }
-			for (fixedTime += 1 / 60.0; fixedTime >= 0.02 - 1e-9; fixedTime -= 0.02) {
-				Time.deltaTime = 0.02f;
+			for (fixedTime += 1 / 60.0; fixedTime >= fixedStep - 1e-9; fixedTime -= fixedStep) {
+				Time.deltaTime = (float)fixedStep;
 				Physics2D.Step();
 				Run("FixedUpdate");
 			}

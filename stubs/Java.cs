@@ -147,6 +147,6 @@ namespace com.master.sdknew.unity
 		public void showAchievements(Activity activity) =>
 			Console.WriteLine("LB achievements: " + string.Join(", ", unlocked.Concat(steps.Select(s => s.Key + " " + s.Value))));
 
-		public static void showTest(Activity activity, string text) => Console.WriteLine("toast: " + text);
+		public static void showTest(Activity activity, string text) => SDKNew.showTest(activity, text);
 	}
 }

@@ -52,7 +52,7 @@ namespace UnityEngine
 	public static class Physics2D
 	{
 		internal static HashSet<(Collider2D, Collider2D)> pairs = new HashSet<(Collider2D, Collider2D)>();
-		const float step = .02f;
+		const float step = (float)Engine.fixedStep;
 
 		static List<Collider2D> Colliders() => Engine.Live().SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
 
