@@ -57,6 +57,7 @@ namespace UnityEngine
 	{
 		public static bool Approximately(float a, float b) =>
 			Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), float.Epsilon * 8);
+		public static int Max(int a, int b) => Math.Max(a, b);
 	}
 
 	/// `seed` sets the sequence, so that a host's run repeats.

@@ -108,11 +108,13 @@ public class SdkTests
 
 	[Fact]
 	public void RunnerUsesTheSdkOnAndroid() {
-		var output = GameTests.Run("click Play\nwait 4.5\ntap\nwait 3\nclick leader", "android");
+		var output = GameTests.Run("click Play\nwait 4.5\ntap\nwait 0.6\ntap\nwait 2.8\ntap\nwait 4.3\nclick leader", "android");
 		Assert.Contains("LB signed in", output);
 		Assert.Contains("LB score 0 to YOUR_HIGH_SCORE_LEADERBOARD_ID", output);
+		// the death submits the new best 3, not the stored 0: the game-over screen stores it later
+		Assert.DoesNotContain("LB score 0 to LEADERBOARD_ID", output);
 		Assert.Contains("ad shown: game_over", output);
 		Assert.False(GameObject.Find("Main Camera").GetComponent<BoxCollider>().enabled);
-		Assert.Contains("LB leaderboard LEADERBOARD_ID: 0", output);
+		Assert.Contains("LB leaderboard LEADERBOARD_ID: 3", output);
 	}
 }

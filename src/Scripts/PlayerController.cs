@@ -75,7 +75,7 @@ public class PlayerController : MonoBehaviour {
 		if(die){
 			if(counttime==0){
 				if(CameraStart.lbControl.isSignedIn()){
-					CameraStart.lbControl.submitScore("LEADERBOARD_ID",PlayerPrefs.GetInt("highScore"));
+					CameraStart.lbControl.submitScore("LEADERBOARD_ID",Mathf.Max(score,PlayerPrefs.GetInt("highScore")));
 				}
 			//shake mh
 			GetComponent<CircleCollider2D>().isTrigger=true;
