@@ -11,7 +11,7 @@ namespace SDK.Android
 
 		public AndroidGAClient ()
 		{
-			AndroidJavaClass playerClass = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
+			AndroidJavaClass playerClass = new AndroidJavaClass (Utils.UnityActivityClassName);
 			activity = playerClass.GetStatic<AndroidJavaObject> ("currentActivity");
 
 			gaTracker = new AndroidJavaClass (Utils.GATrackerClassName);
@@ -32,8 +32,7 @@ namespace SDK.Android
 
 		public String getPackageName() {
 
-			String v = (String) activity.Call<String> ("getPackageName");
-			return v;
+			return activity.Call<String> ("getPackageName");
 
 		}
 

@@ -56,7 +56,7 @@ namespace SDK.Android
 		}
 		
 		public bool isSignedIn() {
-			return (Boolean)lbControl.Call<bool>("isSignedIn");
+			return lbControl.Call<bool>("isSignedIn");
 		}
 		
 		public void showAllLeaderboards() {
