@@ -42,10 +42,10 @@ public class GameTests
 	public void StartMenuRatesTogglesSoundAndRunsIntoPlay() {
 		var output = Run("click Rate\nclick sound\nwait 0.1");
 		Assert.Contains("open URL https://play.google.com/store/apps/details?id=com.runner.troll", output);
-		Assert.True(AudioController.enable);
+		Assert.True(AudioController.mute);
 		Assert.Contains("sound pauses music", output);
 		output = Run("click sound\nclick Play\nwait 3.2");
-		Assert.False(AudioController.enable);
+		Assert.False(AudioController.mute);
 		Assert.Contains("sound plays music", output);
 		Assert.Same(Find("Play").transform, Find("run1(Clone)").transform.parent);
 		Assert.Equal("start", Application.loadedLevelName);

@@ -1,12 +1,11 @@
 using UnityEngine;
-using System.Runtime.CompilerServices;
 
 public class AudioController : MonoBehaviour
 {
 
 	static AudioSource[] audi = null;
 
-	public static bool enable;
+	public static bool mute;
 
 	// Use this for initialization
 	void Start ()
@@ -25,7 +24,7 @@ public class AudioController : MonoBehaviour
 
 	public static void Play (int index)
 	{
-		if (enable)
+		if (mute)
 						return;
 
 		if (!audi [index].isPlaying) {

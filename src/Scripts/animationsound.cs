@@ -9,7 +9,7 @@ public class animationsound : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(AudioController.enable==false){
+		if(AudioController.mute==false){
 			ani.SetBool("run",true);
 			AudioController.Play(0);
 		}

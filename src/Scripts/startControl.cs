@@ -21,11 +21,11 @@ public class startControl : MonoBehaviour {
 			AudioController.Play(5);
 		}
 		if(name=="sound"){
-			if(AudioController.enable){
-				AudioController.enable=false;
+			if(AudioController.mute){
+				AudioController.mute=false;
 			}
 			else{
-				AudioController.enable=true;
+				AudioController.mute=true;
 			}
 			AudioController.Play(5);
 		}
