@@ -2,26 +2,26 @@ using UnityEngine;
 
 public class shakeController : MonoBehaviour {
 
-	int timee;
+	int frames;
 	public float shakeX;
 	public float SkakeY;
-	Vector2 tranformss;
+	Vector2 startPosition;
 	// Use this for initialization
 	void Start () {
-		tranformss = transform.position;
-		timee = 0;
+		startPosition = transform.position;
+		frames = 0;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		timee++;
-		if (timee > 20) {
+		frames++;
+		if (frames > 20) {
 			GetComponent<shakeController>().enabled = false;
 			this.transform.position = new Vector3(0,0,-10);
 			return;
 		}
-		float x = tranformss.x + Random.Range(-shakeX, shakeX);
-		float y = tranformss.y + Random.Range(-SkakeY, SkakeY);
+		float x = startPosition.x + Random.Range(-shakeX, shakeX);
+		float y = startPosition.y + Random.Range(-SkakeY, SkakeY);
 		if(this.name == "Main Camera"){
 			this.transform.position = new Vector3(x,y,-10);
 		}
